@@ -17,6 +17,37 @@ namespace EZDoubleClickFilter
     public partial class Ribbon1 : OfficeRibbon
     {
         /// <summary>
+        /// The most breaks that the level and export menus offer; past it LimitMsg and LimitMsg1 show.
+        /// </summary>
+        private const int MaxBreak = 6;
+        private int HasSub;
+
+        /// <summary>
+        /// Shows the level and table entries that setLevels does not show itself, Level2, Table2 and
+        /// those from 8 up, so that its switch trims them to the sheet's break count.
+        /// </summary>
+        private void SetLevel1()
+        {
+            Level2.Visible = true;
+            Level8.Visible = true;
+            Level9.Visible = true;
+            Level10.Visible = true;
+            Level11.Visible = true;
+            Level12.Visible = true;
+            Level13.Visible = true;
+            Level14.Visible = true;
+
+            Table2.Visible = true;
+            Table8.Visible = true;
+            Table9.Visible = true;
+            Table10.Visible = true;
+            Table11.Visible = true;
+            Table12.Visible = true;
+            Table13.Visible = true;
+            Table14.Visible = true;
+        }
+
+        /// <summary>
         /// Set all ribbon controls from the active sheet; each call resets the flags and controls
         /// it depends on rather than trusting earlier state, so it can run again after every sheet
         /// change. Later steps overwrite earlier ones for some controls (RemoveMenu, ExportLevel,
@@ -297,7 +328,7 @@ namespace EZDoubleClickFilter
                     Table14.Label = ExcelHelper.getVarSheet("", "SubL13");
 
                     // Delete buttons map one to one: Del k takes "SubL" k for k from 1 to 8. They
-                    // remain hidden from the reset above, and only their labels are set here.
+                    // are shown below with Level3 to Level7, and the switch trims them.
                     Del1.Label = ExcelHelper.getVarSheet("", "SubL1");
                     Del2.Label = ExcelHelper.getVarSheet("", "SubL2");
                     Del3.Label = ExcelHelper.getVarSheet("", "SubL3");
@@ -324,9 +355,17 @@ namespace EZDoubleClickFilter
                         Table5.Label = ExcelHelper.getVarSheet("", "BColN4");
                     }
 
-                    // Levels and tables 3 to 7 are shown first, and the switch below trims them.
-                    // Level2, Table2 and those from 8 up are never set visible in this method, so
-                    // where the switch does not hide them they keep their earlier visibility.
+                    // Levels and tables 3 to 7 and the Del buttons are shown first, and the switch
+                    // below trims them. Level2, Table2 and those from 8 up were shown by SetLevel1.
+                    Del1.Visible = true;
+                    Del2.Visible = true;
+                    Del3.Visible = true;
+                    Del4.Visible = true;
+                    Del5.Visible = true;
+                    Del6.Visible = true;
+                    Del7.Visible = true;
+                    Del8.Visible = true;
+
                     Level7.Visible = true;
                     Level6.Visible = true;
                     Level5.Visible = true;

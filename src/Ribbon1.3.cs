@@ -640,10 +640,12 @@ namespace EZDoubleClickFilter
 
         private void Table8_Click_1(object sender, RibbonControlEventArgs e)
         {
+            RunMacro("TableLevel8");
         }
 
         private void Table9_Click_1(object sender, RibbonControlEventArgs e)
         {
+            RunMacro("TableLevel9");
         }
 
         /// <summary>
@@ -718,7 +720,7 @@ namespace EZDoubleClickFilter
 
             try
             {
-                xl.Run("",omit,omit,omit,
+                xl.Run("XLSubtotal.xla!RemoveAllSubtotals",omit,omit,omit,
                     omit,omit,omit,omit,omit,omit,omit,omit,omit);
                 setLevels();
             }
@@ -997,6 +999,256 @@ namespace EZDoubleClickFilter
             }
             
             xl.ScreenUpdating = true;
+        }
+
+        /// <summary>
+        /// Shared by the handlers that differ only in their macro: runs it like the handlers above,
+        /// then the follow-up, if any, inside the same try.
+        /// </summary>
+        public void RunMacro(string macro, Action then = null)
+        {
+            var xl = Globals.ThisAddIn.Application;
+            var omit = System.Type.Missing;
+            var activeSheet = xl.ActiveSheet;
+
+            try
+            {
+                xl.Run("XLSubtotal.xla!" + macro, omit,omit,omit,
+                    omit,omit,omit,omit,omit,omit,omit,omit,omit);
+                if (then != null) then();
+            }
+            catch
+            {
+                MsgUninstall();
+            }
+
+            xl.ScreenUpdating = true;
+        }
+
+        private void Level2_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("FilterLevel2");
+        }
+
+        private void Level3_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("FilterLevel3");
+        }
+
+        private void Level4_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("FilterLevel4");
+        }
+
+        private void Level5_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("FilterLevel5");
+        }
+
+        private void Level6_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("FilterLevel6");
+        }
+
+        private void Level7_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("FilterLevel7");
+        }
+
+        private void Level10_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("FilterLevel10");
+        }
+
+        private void Level11_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("FilterLevel11");
+        }
+
+        private void Level12_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("FilterLevel12");
+        }
+
+        private void Level13_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("FilterLevel13");
+        }
+
+        private void Level14_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("FilterLevel14");
+        }
+
+        private void Table2_Click_2(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("TableLevel2");
+        }
+
+        private void Table10_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("TableLevel10");
+        }
+
+        private void Table11_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("TableLevel11");
+        }
+
+        private void Table12_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("TableLevel12");
+        }
+
+        private void Table13_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("TableLevel13");
+        }
+
+        private void Table14_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("TableLevel14");
+        }
+
+        /// <summary>
+        /// Option check boxes store "1" or "0" for the macros to read; Ribbon1_Load restores
+        /// DragBrks, AddExportChart and ChartSeparate.
+        /// </summary>
+        private void checkBox1DragBrks_Click(object sender, RibbonControlEventArgs e)
+        {
+            RegistryUtils.WriteRegKey("DragBrks", checkBox1DragBrks.Checked ? "1" : "0");
+        }
+
+        private void AddChartExport_Click(object sender, RibbonControlEventArgs e)
+        {
+            RegistryUtils.WriteRegKey("AddExportChart", AddChartExport.Checked ? "1" : "0");
+        }
+
+        private void ChartSeparate_Click(object sender, RibbonControlEventArgs e)
+        {
+            RegistryUtils.WriteRegKey("ChartSeparate", ChartSeparate.Checked ? "1" : "0");
+        }
+
+        private void FixBoldCheckbox_Click(object sender, RibbonControlEventArgs e)
+        {
+            RegistryUtils.WriteRegKey("FixBoldShade", FixBoldCheckbox.Checked ? "1" : "0");
+        }
+
+        private void AutofitBreaksOff_Click(object sender, RibbonControlEventArgs e)
+        {
+            RegistryUtils.WriteRegKey("AutofitBreaksOff", AutofitBreaksOff.Checked ? "1" : "0");
+        }
+
+        private void IncludeDragscheckBox_Click(object sender, RibbonControlEventArgs e)
+        {
+            RegistryUtils.WriteRegKey("IncludeDrags", IncludeDragscheckBox.Checked ? "1" : "0");
+        }
+
+        /// <summary>
+        /// Toggles the stored double-click state that SetFilterEditIcon shows.
+        /// </summary>
+        private void DoubleClick_Click(object sender, RibbonControlEventArgs e)
+        {
+            if (RegistryUtils.ReadRegKey("DoubleClick") == "1")
+                RegistryUtils.WriteRegKey("DoubleClick", "0");
+            else
+                RegistryUtils.WriteRegKey("DoubleClick", "1");
+            SetFilterEditIcon();
+        }
+
+        private void AddSub_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("AddSubtotal", () => { setLevels(); SheetChange(this); });
+        }
+
+        private void SubOnOff_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("ToggleSubtotals", setLevels);
+        }
+
+        private void Drag_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("DragNextLevel", SetFilterEditIcon);
+        }
+
+        private void ClearDrags_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("ClearAllDrags", SetFilterEditIcon);
+        }
+
+        private void CheckStatus_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("CheckStatus", SetStatus);
+        }
+
+        private void ApplySubtotals_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("ExposeSubtotalRows");
+        }
+
+        private void Export_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("ExportVisibleRows");
+        }
+
+        private void ExportAll_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("ExportAllLevels");
+        }
+
+        private void SaveChart_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("SaveExportChart");
+        }
+
+        private void Shade_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("ToggleShade");
+        }
+
+        private void Bold_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("ToggleBold");
+        }
+
+        private void Hide_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("ToggleHideColumns");
+        }
+
+        private void OnTopBottom_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("ToggleSummaryAbove");
+        }
+
+        private void OpenDemo_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("OpenDemoWorkbook");
+        }
+
+        private void RegisterNow_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("RegisterNow");
+        }
+
+        private void SetProperties_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("SetEmailProperties");
+        }
+
+        private void ApplyRegister_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("EmailRegisterKeys");
+        }
+
+        private void Uninstall_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("UninstallAddIn");
+        }
+
+        private void EZFormat_Click(object sender, RibbonControlEventArgs e)
+        {
+            RunMacro("OpenEZFormat");
         }
     }
 }

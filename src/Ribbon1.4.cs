@@ -292,7 +292,7 @@ namespace EZDoubleClickFilter
             this.ShowAll.OfficeImageId = "SortClear";
             this.ShowAll.ScreenTip = "Clear all Excel Filter Settings";
             this.ShowAll.ShowImage = true;
-            this.ShowAll.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.ShowAll_Click);
+            this.ShowAll.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.ClearOutline_Click);
             // 
             // ApplySubtotals
             // 
@@ -340,7 +340,7 @@ namespace EZDoubleClickFilter
             this.FixSubtotals.OfficeImageId = "F";
             this.FixSubtotals.ScreenTip = "Fix Manual Excel Subtotals and Grand Total Values";
             this.FixSubtotals.ShowImage = true;
-            this.FixSubtotals.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.FixSubtotals_Click);
+            this.FixSubtotals.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.FixButton_Click);
             // 
             // UnFix
             // 
@@ -629,7 +629,7 @@ namespace EZDoubleClickFilter
             this.DeleteSub.OfficeImageId = "MailDelete";
             this.DeleteSub.ScreenTip = "Completely Remove ( and Save?) all Subtotal Breaks";
             this.DeleteSub.ShowImage = true;
-            this.DeleteSub.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.DeleteSub_Click);
+            this.DeleteSub.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.RemoveSubMenu_Click);
             // 
             // separator5
             // 
@@ -761,7 +761,7 @@ namespace EZDoubleClickFilter
             this.ShowLevels.Name = "ShowLevels";
             this.ShowLevels.OfficeImageId = "OutlineShowDetail";
             this.ShowLevels.ScreenTip = "Show Levels for Each Break or Group";
-            this.ShowLevels.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.ShowLevels_Click);
+            this.ShowLevels.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.OutlineMenu_Click);
             // 
             // Level2
             // 
@@ -1072,7 +1072,7 @@ namespace EZDoubleClickFilter
             this.Table3.Name = "Table3";
             this.Table3.ShowImage = true;
             this.Table3.Visible = false;
-            this.Table3.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table3_Click);
+            this.Table3.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table3_Click_1);
             // 
             // Table4
             // 
@@ -1080,7 +1080,7 @@ namespace EZDoubleClickFilter
             this.Table4.Name = "Table4";
             this.Table4.ShowImage = true;
             this.Table4.Visible = false;
-            this.Table4.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table4_Click);
+            this.Table4.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table4_Click_1);
             // 
             // Table5
             // 
@@ -1088,7 +1088,7 @@ namespace EZDoubleClickFilter
             this.Table5.Name = "Table5";
             this.Table5.ShowImage = true;
             this.Table5.Visible = false;
-            this.Table5.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table5_Click);
+            this.Table5.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table5_Click_1);
             // 
             // Table6
             // 
@@ -1096,7 +1096,7 @@ namespace EZDoubleClickFilter
             this.Table6.Name = "Table6";
             this.Table6.ShowImage = true;
             this.Table6.Visible = false;
-            this.Table6.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table6_Click);
+            this.Table6.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table6_Click_1);
             // 
             // Table7
             // 
@@ -1104,7 +1104,7 @@ namespace EZDoubleClickFilter
             this.Table7.Name = "Table7";
             this.Table7.ShowImage = true;
             this.Table7.Visible = false;
-            this.Table7.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table7_Click);
+            this.Table7.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table7_Click_1);
             // 
             // Table8
             // 
@@ -1112,7 +1112,7 @@ namespace EZDoubleClickFilter
             this.Table8.Name = "Table8";
             this.Table8.ShowImage = true;
             this.Table8.Visible = false;
-            this.Table8.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table8_Click_2);
+            this.Table8.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table8_Click_1);
             // 
             // Table9
             // 
@@ -1120,7 +1120,7 @@ namespace EZDoubleClickFilter
             this.Table9.Name = "Table9";
             this.Table9.ShowImage = true;
             this.Table9.Visible = false;
-            this.Table9.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table9_Click_2);
+            this.Table9.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table9_Click_1);
             // 
             // Table10
             // 
@@ -1226,7 +1226,7 @@ namespace EZDoubleClickFilter
             // 
             this.checkBoxGrandTotals.Label = "Include Grand Totals in Export";
             this.checkBoxGrandTotals.Name = "checkBoxGrandTotals";
-            this.checkBoxGrandTotals.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.checkBoxGrandTotals_Click_2);
+            this.checkBoxGrandTotals.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.checkBoxGrandTotals_Click);
             // 
             // group3
             // 

@@ -230,6 +230,39 @@ namespace EZDoubleClickFilter
         }
 
         /// <summary>
+        /// Hooks the host's sheet and workbook events, so the ribbon follows the active sheet.
+        /// </summary>
+        private void ApplyGlobalEventHandlers()
+        {
+            Microsoft.Office.Interop.Excel.Application app = Globals.ThisAddIn.Application;
+            app.SheetActivate += new AppEvents_SheetActivateEventHandler(SheetChange);
+            app.WorkbookActivate += new AppEvents_WorkbookActivateEventHandler(BookChange);
+            app.WorkbookBeforeClose += new AppEvents_WorkbookBeforeCloseEventHandler(BeforeBookClose);
+        }
+
+        private void SetStatus()
+        {
+            Status.Label = "Status: " + RegistryUtils.ReadRegKey("Status");
+        }
+
+        /// <summary>
+        /// Shows whether the double-click filter is on; no stored value means off.
+        /// </summary>
+        private void SetFilterEditIcon()
+        {
+            if (RegistryUtils.ReadRegKey("DoubleClick") == "1")
+            {
+                DoubleClick.Label = "Double-Click Filter On";
+                DoubleClick.OfficeImageId = "FilterToggleFilter";
+            }
+            else
+            {
+                DoubleClick.Label = "Double-Click Filter Off";
+                DoubleClick.OfficeImageId = "AnimationOnClick";
+            }
+        }
+
+        /// <summary>
         /// Detects cell edit mode by briefly switching Application.Interactive off and back on,
         /// because Excel rejects that change while a cell is being edited.
         /// </summary>
@@ -278,11 +311,11 @@ namespace EZDoubleClickFilter
             {
                 Microsoft.Office.Interop.Excel.Application app = Globals.ThisAddIn.Application;
 
-                // Groups stay visible while the workbook count is 1 or more when this handler
-                // runs, and are hidden only when the count is below 1.
+                // The closing workbook still counts when this handler runs, so a count of 1 means
+                // no workbook stays open and the groups are hidden.
                 int tt = app.Workbooks.Count;
                 bool noWorkbook = true;
-                if (tt < 1) noWorkbook = false;
+                if (tt < 2) noWorkbook = false;
 
                 group1.Visible = noWorkbook;
                 group2.Visible =noWorkbook;
