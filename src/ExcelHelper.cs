@@ -22,7 +22,7 @@ namespace EZDoubleClickFilter
             {
                 Excel.Worksheet ws = (Excel.Worksheet)(sheet == "" ? app.ActiveSheet : app.ActiveWorkbook.Worksheets[sheet]);
                 string formula = (string)ws.Names.Item(name).RefersTo;
-                return formula.Substring(1).Trim('"');
+                return formula.TrimStart('=').Trim('"');
             }
             catch
             {

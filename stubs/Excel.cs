@@ -32,7 +32,7 @@ namespace ExcelHost
         public event Xl.AppEvents_WorkbookActivateEventHandler WorkbookActivate;
         public event Xl.AppEvents_WorkbookBeforeCloseEventHandler WorkbookBeforeClose;
 
-        public bool ScreenUpdating { get; set; }
+        public bool ScreenUpdating { get; set; } = true;
         public object ActiveSheet { get { return ActiveBook == null ? null : ActiveBook.ActiveSheet; } }
         public Xl.Workbook ActiveWorkbook { get { return ActiveBook; } }
         public Xl.Workbooks Workbooks { get { return this; } }
