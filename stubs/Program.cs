@@ -1,6 +1,6 @@
 /*
- * Stand-in for the host program, Excel with the VSTO runtime: opens the workbook files named on the
- * command line, starts the add-in as Excel would, then takes typed commands (README.md).
+ * Stand-in for the host program, Excel with the VSTO runtime: starts the add-in as Excel would, opens the
+ * workbook files named on the command line, then takes typed commands (README.md).
  */
 using System;
 using System.Collections.Generic;
@@ -18,8 +18,8 @@ namespace ExcelHost
         static void Main(string[] args)
         {
             var app = new ExcelApplication();
-            foreach (string file in args.Skip(1)) app.Open(file);
             AddInRuntime.Start(Assembly.LoadFrom(args[0]), app);
+            foreach (string file in args.Skip(1)) app.Open(file);
             string line;
             while ((line = Console.ReadLine()) != null)
             {
