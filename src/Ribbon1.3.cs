@@ -1009,7 +1009,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
