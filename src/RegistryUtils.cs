@@ -44,7 +44,7 @@ namespace EZDoubleClickFilter
             {
                 // OpenSubKey opens read-only and returns null for a missing subkey, so the next
                 // line throws NullReferenceException, which the catch turns into an empty string.
-                RegistryKey rk = baseRegistryKey.OpenSubKey(Constants.REGISTRY_KEYS.SOFTWARE);
+                using (RegistryKey rk = baseRegistryKey.OpenSubKey(Constants.REGISTRY_KEYS.SOFTWARE))
                 // A value stored as a non-string type, such as a DWORD, fails this cast and also
                 // yields an empty string.
                 value1 = (String)rk.GetValue(value);
@@ -86,7 +86,7 @@ namespace EZDoubleClickFilter
             {
                 // SOFTWARE2 is its own key under Software, not a child of SOFTWARE1, and it is the
                 // key WriteRegKeyR writes to.
-                RegistryKey rk = baseRegistryKey.OpenSubKey(Constants.REGISTRY_KEYS.SOFTWARE2);
+                using (RegistryKey rk = baseRegistryKey.OpenSubKey(Constants.REGISTRY_KEYS.SOFTWARE2))
                 value1 = (String)rk.GetValue(value);
 
             }
@@ -124,7 +124,7 @@ namespace EZDoubleClickFilter
                 // pkg is appended directly, so pkg "EZFilter" gives exactly the SOFTWARE path, and
                 // ReadRegKy("EZFilter", v) matches ReadRegKey(v) except where ReadRegKey would
                 // return an empty string.
-                RegistryKey rk = baseRegistryKey.OpenSubKey(Constants.REGISTRY_KEYS.SOFTWARE1 + pkg);
+                using (RegistryKey rk = baseRegistryKey.OpenSubKey(Constants.REGISTRY_KEYS.SOFTWARE1 + pkg))
                 value1 = (String)rk.GetValue(value);
 
             }
@@ -159,7 +159,7 @@ namespace EZDoubleClickFilter
             {
                 // CreateSubKey opens the subkey writable and first creates it and any missing
                 // parents, so the first write also creates the key.
-                RegistryKey rk = baseRegistryKey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE);
+                using (RegistryKey rk = baseRegistryKey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE))
                 // Passing a string stores a REG_SZ value and replaces any earlier value with that
                 // name; a failure is caught and dropped, so the caller cannot tell whether the
                 // write happened.
@@ -188,7 +188,7 @@ namespace EZDoubleClickFilter
 
             try
             {
-                RegistryKey rk = baseRegistryKey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE2);
+                using (RegistryKey rk = baseRegistryKey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE2))
                 rk.SetValue(key, Value);
 
             }
@@ -216,7 +216,7 @@ namespace EZDoubleClickFilter
             {
                 // With an empty pkg the path is SOFTWARE1 itself, so the value is written directly
                 // into that key.
-                RegistryKey rk = baseRegistryKey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE1 + pkg);
+                using (RegistryKey rk = baseRegistryKey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE1 + pkg))
                 rk.SetValue(key, Value);
 
             }
@@ -242,7 +242,7 @@ namespace EZDoubleClickFilter
 
             // CreateSubKey creates a missing subkey empty before the delete, and nothing in this
             // method is caught.
-            RegistryKey rk = baseRegistryKey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE);
+            using (RegistryKey rk = baseRegistryKey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE))
             // DeleteValue throws ArgumentException when the name does not exist, so deleting the
             // same value twice throws on the second call.
             rk.DeleteValue(Value);
@@ -266,7 +266,7 @@ namespace EZDoubleClickFilter
 
             // pkg is appended to SOFTWARE1 here too, and a throw from this line or from
             // DeleteValue reaches the caller.
-            RegistryKey rk = baseRegistryKey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE1 + pkg);
+            using (RegistryKey rk = baseRegistryKey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE1 + pkg))
             rk.DeleteValue(Value);
 
 

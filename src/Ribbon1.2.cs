@@ -265,9 +265,10 @@ namespace EZDoubleClickFilter
                     int n;
                     string col;
                     // Shows one Break pair per stored break column, labelled with the column name
-                    // read from "BColN" plus the column number. Counts above 8 read nothing past
-                    // column 8, and a count of 0 runs no iterations.
-                    for (n = 1; n <= break_cols; n++)
+                    // read from "BColN" plus the column number. There are Break pairs for the first
+                    // MaxBreak columns only, so the loop stops there, and a count of 0 runs no
+                    // iterations.
+                    for (n = 1; n <= break_cols && n <= MaxBreak; n++)
                     {
                         s = "BColN" + n;
                         col = ExcelHelper.getVarSheet("", s);
@@ -279,8 +280,8 @@ namespace EZDoubleClickFilter
                             case 4: Break4.Visible = true; Break4d.Visible = true; Break4.Label = col; Break4d.Label = col; break;
                             case 5: Break5.Visible = true; Break5d.Visible = true; Break5.Label = col; Break5d.Label = col; break;
                             case 6: Break6.Visible = true; Break6d.Visible = true; Break6.Label = col; Break6d.Label = col; break;
-                            // Columns 7 and 8 reuse the Break6 pair, so with 8 columns Break6 ends
-                            // up showing "BColN8" and columns 6 and 7 get no button of their own.
+                            // Columns 7 and 8 are past MaxBreak, which the loop stops at, so Break6
+                            // keeps column 6's name.
                             case 7: Break6.Visible = true; Break6d.Visible = true; Break6.Label = col; Break6d.Label = col; break;
                             case 8: Break6.Visible = true; Break6d.Visible = true; Break6.Label = col; Break6d.Label = col; break;
                         }
