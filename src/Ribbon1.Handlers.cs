@@ -28,7 +28,6 @@ namespace EZDoubleClickFilter
             // Type.Missing marks an optional COM argument as omitted, which is why it can fill
             // every argument slot of Application.Run.
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             // The bare catch takes every exception Run throws, whatever its cause, and hands
             // control to MsgUninstall instead of letting it reach the ribbon.
@@ -55,7 +54,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -81,7 +79,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -104,7 +101,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -125,7 +121,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -147,7 +142,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -169,7 +163,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -192,7 +185,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -219,7 +211,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -240,7 +231,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -262,7 +252,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -287,7 +276,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -312,7 +300,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -330,7 +317,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -353,7 +339,6 @@ namespace EZDoubleClickFilter
         { 
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -482,7 +467,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -501,7 +485,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -520,7 +503,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -540,7 +522,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -559,7 +540,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -581,7 +561,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -604,7 +583,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -623,7 +601,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -685,7 +662,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -716,7 +692,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -741,7 +716,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -812,7 +786,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -838,7 +811,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -861,7 +833,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -884,7 +855,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {
@@ -985,7 +955,6 @@ namespace EZDoubleClickFilter
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
-            var activeSheet = xl.ActiveSheet;
 
             try
             {

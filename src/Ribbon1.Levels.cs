@@ -54,8 +54,6 @@ namespace EZDoubleClickFilter
         /// the Break buttons), so the order of the blocks below sets their final state.
         /// </summary>
         public void setLevels() {
-            Microsoft.Office.Interop.Excel.Application ex = Globals.ThisAddIn.Application;
-            object sheet = ex.ActiveSheet;
             int break_count = 0;
             int break_cols = 0;
             // HasSub is stored on the instance, not in a local, and is cleared first so a failed

@@ -338,9 +338,6 @@ namespace EZDoubleClickFilter
            
         private void SheetChange(object ws1)
         {
-            Microsoft.Office.Interop.Excel.Application app = Globals.ThisAddIn.Application;
-            object sheet = app.ActiveSheet;
-
             // The Nbreaks value doubles as the gate for most commands: an empty string means no
             // breaks are stored for the sheet.
             string lim = ExcelHelper.getVarSheet("", "Nbreaks");
@@ -401,7 +398,6 @@ namespace EZDoubleClickFilter
             // called with no arguments.
             object missing = Type.Missing;
 
-          object sheet = app.ActiveSheet;
             try {
                 app.Run("XLSubtotal.xla!HasSubs", missing, missing, missing, missing, missing, missing, missing, missing, missing, missing,
                     missing, missing, missing, missing, missing, missing, missing, missing, missing, missing,
