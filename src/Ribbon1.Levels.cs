@@ -159,13 +159,13 @@ namespace EZDoubleClickFilter
             // The value returned for argument 2 counts as having structure when it is above 1, so
             // FixButton is offered when the sheet has subtotals, breaks, or such an outline, even
             // if no break settings are stored.
-            int NumC = ExcelHelper.GetOutLineLevel(2);
-            if (HasSub == 1 || break_count > 0 || NumC > 1) FixButton.Enabled = true;
+            int row2Level = ExcelHelper.GetOutLineLevel(2);
+            if (HasSub == 1 || break_count > 0 || row2Level > 1) FixButton.Enabled = true;
             else FixButton.Enabled = false;
-            // a is true only when breaks exist and HasSub is exactly 1. It later drives the whole
-            // group of editing buttons and SaveButton together.
-            bool a = false;
-            if (break_count > 0 && HasSub == 1) a = true;
+            // subtotalled is true only when breaks exist and HasSub is exactly 1. It later drives the
+            // whole group of editing buttons and SaveButton together.
+            bool subtotalled = false;
+            if (break_count > 0 && HasSub == 1) subtotalled = true;
             // && binds tighter than ||, so this reads as (breaks and subtotals) or no subtotals.
             // Sorting is therefore blocked only when subtotals exist without stored breaks, or
             // when HasSub holds some value other than 0 or 1.
@@ -212,17 +212,17 @@ namespace EZDoubleClickFilter
             if (vs != "1") ExportLevel.Enabled = false;
             else ExportLevel.Enabled = true;
 
-            // These buttons all follow a, and this RemoveMenu assignment replaces the one made in
-            // the break_count block above.
-            DeleteSub.Enabled = a;
-            RemoveMenu.Enabled = a;
-            Hide.Enabled = a;
-            Drag.Enabled = a;
-            DragMenu.Enabled = a;
-            ClearDrags.Enabled = a;
-            ShadeMenu.Enabled = a;
+            // These buttons all follow subtotalled, and this RemoveMenu assignment replaces the one
+            // made in the break_count block above.
+            DeleteSub.Enabled = subtotalled;
+            RemoveMenu.Enabled = subtotalled;
+            Hide.Enabled = subtotalled;
+            Drag.Enabled = subtotalled;
+            DragMenu.Enabled = subtotalled;
+            ClearDrags.Enabled = subtotalled;
+            ShadeMenu.Enabled = subtotalled;
 
-            SaveButton.Enabled = a;
+            SaveButton.Enabled = subtotalled;
 
             // The per-level and per-column buttons are rebuilt only when subtotals exist.
             // Otherwise they keep the state set above or by earlier calls.
@@ -379,13 +379,13 @@ namespace EZDoubleClickFilter
 
                     // The number of levels to keep comes from the break count, or from the column
                     // count in optimized mode, matching the label source chosen above.
-                    int NBr = break_count;
-                    if (optimized == 1) NBr = break_cols;
+                    int levelCount = break_count;
+                    if (optimized == 1) levelCount = break_cols;
                     // Each case k hides Level and Table from k+2 up to 14 and Del from k+1 up to
-                    // 8. For example, NBr 3 keeps Level2 to Level4, labelled "SubL1" to "SubL3",
-                    // and hides Level5 to Level14. Values below 0 or above 13 match no case, so
-                    // nothing is trimmed.
-                    switch (NBr)
+                    // 8. For example, levelCount 3 keeps Level2 to Level4, labelled "SubL1" to
+                    // "SubL3", and hides Level5 to Level14. Values below 0 or above 13 match no case,
+                    // so nothing is trimmed.
+                    switch (levelCount)
                     {
                         // HasSub is 1 but the effective count is zero, which can happen in
                         // optimized mode with no stored columns, so the level picker is disabled

@@ -313,12 +313,12 @@ namespace EZDoubleClickFilter
 
                 // The closing workbook still counts when this handler runs, so a count of 1 means
                 // no workbook stays open and the groups are hidden.
-                int tt = app.Workbooks.Count;
-                bool noWorkbook = true;
-                if (tt < 2) noWorkbook = false;
+                int openBooks = app.Workbooks.Count;
+                bool bookStaysOpen = true;
+                if (openBooks < 2) bookStaysOpen = false;
 
-                group1.Visible = noWorkbook;
-                group2.Visible =noWorkbook;
+                group1.Visible = bookStaysOpen;
+                group2.Visible =bookStaysOpen;
           
             }
             catch
@@ -330,13 +330,13 @@ namespace EZDoubleClickFilter
         /// Workbook-level activation reuses the sheet logic so both events give the same ribbon
         /// state.
         /// </summary>
-        private void BookChange(object ws1)
+        private void BookChange(object Wb)
         {
-            SheetChange(ws1);
+            SheetChange(Wb);
            }
         
            
-        private void SheetChange(object ws1)
+        private void SheetChange(object Sh)
         {
             // The Nbreaks value doubles as the gate for most commands: an empty string means no
             // breaks are stored for the sheet.
@@ -405,8 +405,8 @@ namespace EZDoubleClickFilter
 
                 // The answer is taken from the registry after Run returns, not from Run's return
                 // value.
-                string ss = RegistryUtils.ReadRegKey("HasSubtotal");
-                if (ss == "1") return 1;
+                string hasSubtotal = RegistryUtils.ReadRegKey("HasSubtotal");
+                if (hasSubtotal == "1") return 1;
             }
             catch
             {
