@@ -1064,7 +1064,7 @@ namespace EZDoubleClickFilter
             this.Table2.Label = "Level 2 Table";
             this.Table2.Name = "Table2";
             this.Table2.ShowImage = true;
-            this.Table2.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table2_Click_2);
+            this.Table2.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table2_Click);
             // 
             // Table3
             // 
@@ -1072,7 +1072,7 @@ namespace EZDoubleClickFilter
             this.Table3.Name = "Table3";
             this.Table3.ShowImage = true;
             this.Table3.Visible = false;
-            this.Table3.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table3_Click_1);
+            this.Table3.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table3_Click);
             // 
             // Table4
             // 
@@ -1080,7 +1080,7 @@ namespace EZDoubleClickFilter
             this.Table4.Name = "Table4";
             this.Table4.ShowImage = true;
             this.Table4.Visible = false;
-            this.Table4.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table4_Click_1);
+            this.Table4.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table4_Click);
             // 
             // Table5
             // 
@@ -1088,7 +1088,7 @@ namespace EZDoubleClickFilter
             this.Table5.Name = "Table5";
             this.Table5.ShowImage = true;
             this.Table5.Visible = false;
-            this.Table5.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table5_Click_1);
+            this.Table5.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table5_Click);
             // 
             // Table6
             // 
@@ -1096,7 +1096,7 @@ namespace EZDoubleClickFilter
             this.Table6.Name = "Table6";
             this.Table6.ShowImage = true;
             this.Table6.Visible = false;
-            this.Table6.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table6_Click_1);
+            this.Table6.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table6_Click);
             // 
             // Table7
             // 
@@ -1104,7 +1104,7 @@ namespace EZDoubleClickFilter
             this.Table7.Name = "Table7";
             this.Table7.ShowImage = true;
             this.Table7.Visible = false;
-            this.Table7.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table7_Click_1);
+            this.Table7.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table7_Click);
             // 
             // Table8
             // 
@@ -1112,7 +1112,7 @@ namespace EZDoubleClickFilter
             this.Table8.Name = "Table8";
             this.Table8.ShowImage = true;
             this.Table8.Visible = false;
-            this.Table8.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table8_Click_1);
+            this.Table8.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table8_Click);
             // 
             // Table9
             // 
@@ -1120,7 +1120,7 @@ namespace EZDoubleClickFilter
             this.Table9.Name = "Table9";
             this.Table9.ShowImage = true;
             this.Table9.Visible = false;
-            this.Table9.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table9_Click_1);
+            this.Table9.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.Table9_Click);
             // 
             // Table10
             // 

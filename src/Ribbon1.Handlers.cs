@@ -463,7 +463,7 @@ namespace EZDoubleClickFilter
         /// TableLevel3 through TableLevel7 are run by five matching handlers that differ only in
         /// the macro name; none of them refreshes ribbon state afterwards.
         /// </summary>
-        private void Table3_Click_1(object sender, RibbonControlEventArgs e)
+        private void Table3_Click(object sender, RibbonControlEventArgs e)
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
@@ -481,7 +481,7 @@ namespace EZDoubleClickFilter
             xl.ScreenUpdating = true;
         }
 
-        private void Table4_Click_1(object sender, RibbonControlEventArgs e)
+        private void Table4_Click(object sender, RibbonControlEventArgs e)
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
@@ -499,7 +499,7 @@ namespace EZDoubleClickFilter
             xl.ScreenUpdating = true;
         }
 
-        private void Table5_Click_1(object sender, RibbonControlEventArgs e)
+        private void Table5_Click(object sender, RibbonControlEventArgs e)
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
@@ -518,7 +518,7 @@ namespace EZDoubleClickFilter
             xl.ScreenUpdating = true;
         }
 
-        private void Table6_Click_1(object sender, RibbonControlEventArgs e)
+        private void Table6_Click(object sender, RibbonControlEventArgs e)
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
@@ -536,7 +536,7 @@ namespace EZDoubleClickFilter
             xl.ScreenUpdating = true;
         }
 
-        private void Table7_Click_1(object sender, RibbonControlEventArgs e)
+        private void Table7_Click(object sender, RibbonControlEventArgs e)
         {
             var xl = Globals.ThisAddIn.Application;
             var omit = System.Type.Missing;
@@ -615,12 +615,12 @@ namespace EZDoubleClickFilter
             xl.ScreenUpdating = true;
         }
 
-        private void Table8_Click_1(object sender, RibbonControlEventArgs e)
+        private void Table8_Click(object sender, RibbonControlEventArgs e)
         {
             RunMacro("TableLevel8");
         }
 
-        private void Table9_Click_1(object sender, RibbonControlEventArgs e)
+        private void Table9_Click(object sender, RibbonControlEventArgs e)
         {
             RunMacro("TableLevel9");
         }
@@ -1048,7 +1048,7 @@ namespace EZDoubleClickFilter
             RunMacro("FilterLevel14");
         }
 
-        private void Table2_Click_2(object sender, RibbonControlEventArgs e)
+        private void Table2_Click(object sender, RibbonControlEventArgs e)
         {
             RunMacro("TableLevel2");
         }
